@@ -1526,4 +1526,91 @@ namespace AxBAXILib
             }
         }
     }
+
+    public delegate void _IBaxiCtrlEvents_OnLocalModeEventHandler(object sender, _IBaxiCtrlEvents_OnLocalModeEvent e);
+
+    public class _IBaxiCtrlEvents_OnLocalModeEvent
+    {
+        public int result;
+
+        public int issuer;
+
+        public string resultData;
+
+        public _IBaxiCtrlEvents_OnLocalModeEvent(int result, int issuer, string resultData)
+        {
+            this.result = result;
+            this.issuer = issuer;
+            this.resultData = resultData;
+        }
+    }
+
+    public delegate void _IBaxiCtrlEvents_OnStatusEventHandler(object sender, _IBaxiCtrlEvents_OnStatusEvent e);
+
+    public class _IBaxiCtrlEvents_OnStatusEvent
+    {
+        public short status;
+
+        public _IBaxiCtrlEvents_OnStatusEvent(short status)
+        {
+            this.status = status;
+        }
+    }
+
+    /// <summary>
+    /// The event sink handed to the native control: each call of _IBaxiCtrlEvents is raised as the
+    /// matching event of the parent AxBaxiCtrl.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public class AxBaxiCtrlEventMulticaster : BAXILib._IBaxiCtrlEvents
+    {
+        private AxBaxiCtrl parent;
+
+        public AxBaxiCtrlEventMulticaster(AxBaxiCtrl parent)
+        {
+            this.parent = parent;
+        }
+
+        public virtual void OnDisplayText()
+        {
+            System.EventArgs onDisplayTextEvent = new System.EventArgs();
+            this.parent.RaiseOnOnDisplayText(this.parent, onDisplayTextEvent);
+        }
+
+        public virtual void OnPrinterText()
+        {
+            System.EventArgs onPrinterTextEvent = new System.EventArgs();
+            this.parent.RaiseOnOnPrinterText(this.parent, onPrinterTextEvent);
+        }
+
+        public virtual void OnLocalMode(int result, int issuer, string resultData)
+        {
+            _IBaxiCtrlEvents_OnLocalModeEvent onLocalModeEvent = new _IBaxiCtrlEvents_OnLocalModeEvent(result, issuer, resultData);
+            this.parent.RaiseOnOnLocalMode(this.parent, onLocalModeEvent);
+        }
+
+        public virtual void OnStatus(short status)
+        {
+            _IBaxiCtrlEvents_OnStatusEvent onStatusEvent = new _IBaxiCtrlEvents_OnStatusEvent(status);
+            this.parent.RaiseOnOnStatus(this.parent, onStatusEvent);
+        }
+
+        public virtual void OnError()
+        {
+            System.EventArgs onErrorEvent = new System.EventArgs();
+            this.parent.RaiseOnOnError(this.parent, onErrorEvent);
+        }
+
+        public virtual void OnSendDataReceived()
+        {
+            System.EventArgs onSendDataReceivedEvent = new System.EventArgs();
+            this.parent.RaiseOnOnSendDataReceived(this.parent, onSendDataReceivedEvent);
+        }
+
+        public virtual void OnRcvB2B()
+        {
+            System.EventArgs onRcvB2BEvent = new System.EventArgs();
+            this.parent.RaiseOnOnRcvB2B(this.parent, onRcvB2BEvent);
+        }
+    }
 }
