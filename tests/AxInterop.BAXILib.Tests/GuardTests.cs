@@ -1,7 +1,6 @@
-namespace AxInterop.BAXILib.Tests
+namespace AxBAXILib.Tests
 {
     using System.Windows.Forms;
-    using AxBAXILib;
     using Xunit;
 
     public class GuardTests
