@@ -208,9 +208,9 @@ namespace BAXILib
             this.SessionNumber = (++this.sessions).ToString(CultureInfo.InvariantCulture);
             this.StanAuth = this.sessions.ToString("D6", CultureInfo.InvariantCulture);
             this.LocalModeResult = 0;
-            this.LocalModeResultData = name + " " + Money(total) + " operator " + oper;
-            this.CardData = card.Length > 4 ? new string('*', card.Length - 4) + card.Substring(card.Length - 4) : card;
             this.DisplayText = name + " " + Money(total);
+            this.LocalModeResultData = this.DisplayText + " operator " + oper;
+            this.CardData = card.Length > 4 ? new string('*', card.Length - 4) + card.Substring(card.Length - 4) : card;
             this.sink?.OnDisplayText();
             this.Print(name, string.Join("\n", details), "Amount " + Money(total), "Operator " + oper,
                 "Session " + this.SessionNumber, this.CardData.Length > 0 ? "Card " + this.CardData : "", "Approved");
