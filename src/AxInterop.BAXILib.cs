@@ -895,17 +895,14 @@ namespace AxBAXILib
             // in the position of each omitted optional parameter.
             object[] paramsArray = new object[] {
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             // GetMethod by name alone throws AmbiguousMatchException if IBaxiCtrl ever gains a
             // second member with this name.
             System.Reflection.MethodInfo methInfo = target.GetMethod("AuthorisationDelete");
-            int result;
-            object[] objectTemp = (object[])varParams;
             // Reflection wraps any exception thrown by the native call in
             // TargetInvocationException. Callers of this overload see a different exception type
             // than callers of the typed overload.
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -930,12 +927,9 @@ namespace AxBAXILib
             }
             object[] paramsArray = new object[] {
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Balance");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1019,12 +1013,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Purchase");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1050,12 +1041,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Return");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1081,12 +1069,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Reversal");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1112,12 +1097,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Withdraw");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1147,12 +1129,9 @@ namespace AxBAXILib
                     total,
                     purchase,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Cashback");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1178,12 +1157,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     admCode,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Administration");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1210,12 +1186,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     oP2,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("DeviceAttribute");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1241,12 +1214,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Deposit");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1272,12 +1242,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("AddTips");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1303,12 +1270,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Authorisation");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
@@ -1334,12 +1298,9 @@ namespace AxBAXILib
             object[] paramsArray = new object[] {
                     amount,
                     System.Reflection.Missing.Value};
-            object[] varParams = paramsArray;
             System.Type target = typeof(BAXILib.IBaxiCtrl);
             System.Reflection.MethodInfo methInfo = target.GetMethod("Capture");
-            int result;
-            object[] objectTemp = (object[])varParams;
-            result = ((int)(methInfo.Invoke(((BAXILib.IBaxiCtrl)(this.ocx)), objectTemp)));
+            int result = ((int)(methInfo.Invoke(this.ocx, paramsArray)));
             return result;
         }
         
