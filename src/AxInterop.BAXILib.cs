@@ -1534,44 +1534,37 @@ namespace AxBAXILib
 
         public virtual void OnDisplayText()
         {
-            System.EventArgs onDisplayTextEvent = new System.EventArgs();
-            this.parent.RaiseOnOnDisplayText(this.parent, onDisplayTextEvent);
+            this.parent.RaiseOnOnDisplayText(this.parent, new System.EventArgs());
         }
 
         public virtual void OnPrinterText()
         {
-            System.EventArgs onPrinterTextEvent = new System.EventArgs();
-            this.parent.RaiseOnOnPrinterText(this.parent, onPrinterTextEvent);
+            this.parent.RaiseOnOnPrinterText(this.parent, new System.EventArgs());
         }
 
         public virtual void OnLocalMode(int result, int issuer, string resultData)
         {
-            _IBaxiCtrlEvents_OnLocalModeEvent onLocalModeEvent = new _IBaxiCtrlEvents_OnLocalModeEvent(result, issuer, resultData);
-            this.parent.RaiseOnOnLocalMode(this.parent, onLocalModeEvent);
+            this.parent.RaiseOnOnLocalMode(this.parent, new _IBaxiCtrlEvents_OnLocalModeEvent(result, issuer, resultData));
         }
 
         public virtual void OnStatus(short status)
         {
-            _IBaxiCtrlEvents_OnStatusEvent onStatusEvent = new _IBaxiCtrlEvents_OnStatusEvent(status);
-            this.parent.RaiseOnOnStatus(this.parent, onStatusEvent);
+            this.parent.RaiseOnOnStatus(this.parent, new _IBaxiCtrlEvents_OnStatusEvent(status));
         }
 
         public virtual void OnError()
         {
-            System.EventArgs onErrorEvent = new System.EventArgs();
-            this.parent.RaiseOnOnError(this.parent, onErrorEvent);
+            this.parent.RaiseOnOnError(this.parent, new System.EventArgs());
         }
 
         public virtual void OnSendDataReceived()
         {
-            System.EventArgs onSendDataReceivedEvent = new System.EventArgs();
-            this.parent.RaiseOnOnSendDataReceived(this.parent, onSendDataReceivedEvent);
+            this.parent.RaiseOnOnSendDataReceived(this.parent, new System.EventArgs());
         }
 
         public virtual void OnRcvB2B()
         {
-            System.EventArgs onRcvB2BEvent = new System.EventArgs();
-            this.parent.RaiseOnOnRcvB2B(this.parent, onRcvB2BEvent);
+            this.parent.RaiseOnOnRcvB2B(this.parent, new System.EventArgs());
         }
     }
 }
