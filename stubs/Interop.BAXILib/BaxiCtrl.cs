@@ -52,7 +52,7 @@ namespace BAXILib
         public string LocalModeResultData { get; private set; } = "";
         public string AuthorisationOutput { get; private set; } = "";
         public string ReceivedSendData { get; private set; } = "";
-        public short LastStatus { get; private set; }
+        public short LastStatus => (short)this.Active;
         public string Version { get; } = "1.0.0";
         public string Term_sw_version { get; } = "0100";
         public string Site { get; } = "1";
@@ -175,7 +175,6 @@ namespace BAXILib
         private void SetActive(int active)
         {
             this.Active = active;
-            this.LastStatus = (short)active;
             this.sink?.OnStatus(this.LastStatus);
         }
 
